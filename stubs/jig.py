@@ -21,7 +21,6 @@ MFM_SLOTS = 13
 class Jig:
     def __init__(self, touch):
         self.touch = touch
-        self.regs = {}
         self.reset()
         self.chip_id = 0x68
         self.relay = 0x80
