@@ -175,7 +175,7 @@ namespace UnitedUI
         #region Registers
         private static bool BitEditable(SingleRegister reg, int index)
         {
-            return reg.BitEnabled[index] && reg.BitNames[index] != "";
+            return reg.BitEnabled[index];
         }
 
         /// <summary>

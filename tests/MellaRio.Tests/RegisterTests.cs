@@ -1,4 +1,6 @@
+using System.Drawing;
 using System.Linq;
+using System.Windows.Forms;
 using UnitedUI;
 using Xunit;
 using static MellaRio.Tests.Harness;
@@ -45,6 +47,14 @@ namespace MellaRio.Tests
             {
                 bool[] expected = reg.BitNames.Select(name => admin || name != "").ToArray();
                 Assert.True(expected.SequenceEqual(reg.BitEnabled), reg.Address);
+            }
+
+            // Register 02's Bit3 has no name: only the Admin's grid lets it be clicked.
+            using (FormMain main = new FormMain())
+            {
+                DataGridView grid = (DataGridView)main.Controls.Find("dgvRegister", true)[0];
+                DataGridViewRow row = grid.Rows.Cast<DataGridViewRow>().Single(r => (string)r.Cells[0].Value == "02");
+                Assert.Equal(!admin, row.Cells["Bit3"].Style.BackColor == Color.LightGray);
             }
         }
 
