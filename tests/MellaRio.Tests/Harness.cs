@@ -1,7 +1,6 @@
 using System;
 using System.Diagnostics;
 using System.IO;
-using System.Linq;
 using System.Threading;
 using UnitedUI;
 using Xunit;
@@ -34,12 +33,12 @@ namespace MellaRio.Tests
         }
 
         /// <summary>
-        /// Runs ReceiveThread.DoWork over the chunks, then stops it once an "$RI#" sent after them
-        /// has been queued, and takes that RI packet out of T_RPKQue again.
+        /// Runs ReceiveThread.DoWork over the chunks, then stops it once it has taken them all,
+        /// and waits for the thread to end, so every packet is in T_RPKQue before it is read.
         /// </summary>
         public static void Receive(params string[] chunks)
         {
-            foreach (string chunk in chunks.Concat(new[] { "$RI#" }))
+            foreach (string chunk in chunks)
             {
                 Define.T_RecvDataQue.Enqueue(chunk);
             }
@@ -47,18 +46,12 @@ namespace MellaRio.Tests
             Thread thread = new Thread(receiver.DoWork);
             thread.Start();
             Stopwatch watch = Stopwatch.StartNew();
-            while (!Define.T_RPKQue.Any(p => p.Kind == Packet.Kinds.RegSwReset) && watch.ElapsedMilliseconds < 10000)
+            while (Define.T_RecvDataQue.Count != 0 && watch.ElapsedMilliseconds < 10000)
             {
                 Thread.Sleep(1);
             }
             receiver.Stop();
             thread.Join();
-            Packet[] rest = Define.T_RPKQue.Where(p => p.Kind != Packet.Kinds.RegSwReset).ToArray();
-            Define.T_RPKQue.Clear();
-            foreach (Packet p in rest)
-            {
-                Define.T_RPKQue.Enqueue(p);
-            }
         }
 
         public static string NewFolder()
