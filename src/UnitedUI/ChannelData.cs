@@ -249,10 +249,10 @@ namespace UnitedUI
             }
             try
             {
-                // The raw value is 24-bit two's complement. "FFFFFE" (16777214) becomes -2.
-                // Exactly 2^23 stays positive.
+                // The raw value is 24-bit two's complement. "FFFFFE" (16777214) becomes -2, and
+                // "800000" (2^23) becomes -2^23.
                 double dper = Convert.ToInt32(Val, 16);
-                if (dper > Math.Pow(2, 23))
+                if (dper >= Math.Pow(2, 23))
                 {
                     dper = -(Math.Pow(2, 24) - dper);
                 }
@@ -291,7 +291,7 @@ namespace UnitedUI
                     ADLib.SystemLog.DBGOUT("[CH:" + m_iChannel.ToString("D2") + "][DATA DEL][" + Val + "]");
                     return;
                 }
-                if (dper > Math.Pow(2, 23))
+                if (dper >= Math.Pow(2, 23))
                 {
                     dper = -(Math.Pow(2, 24) - dper);
                 }

@@ -218,9 +218,9 @@ namespace UnitedUI
 
         #region private Function
         /// <summary>
-        /// Uses the low 5 bits minus one. 0..9 map directly and 10..19 shift down by 3, so "0E"
-        /// (14) gives 13, which maps to 10. A parse failure leaves 0, which becomes -1 and is
-        /// ignored.
+        /// Uses the low 5 bits minus one. 0..9 map directly, 10..12 carry no channel data and are
+        /// ignored, and 13..19 shift down by 3, so "0E" (14) gives 13, which maps to 10. A parse
+        /// failure leaves 0, which becomes -1 and is ignored.
         /// </summary>
         private int getChannel(string chStr)
         {
@@ -237,7 +237,7 @@ namespace UnitedUI
             }
 
             retVal--;
-            if (retVal < 0 || retVal > 19)
+            if (retVal < 0 || retVal > 19 || (retVal >= 10 && retVal <= 12))
             {
                 return -1;
             }

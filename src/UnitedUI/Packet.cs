@@ -14,7 +14,7 @@ namespace UnitedUI
     {
         private bool m_bPKData;
         private string m_sRecv;
-        private Kinds m_PKKind;
+        private Kinds m_PKKind = Kinds.None;
 
 
         private string m_sHead;
@@ -79,6 +79,12 @@ namespace UnitedUI
         {
             m_sRecv = recvdata;
 
+            // A frame shorter than four chars, such as "$#", has no code and is no packet.
+            if (m_sRecv.Length < 4)
+            {
+                return;
+            }
+
             // Char 0 is the frame start marker and chars 1-2 are the kind code.
             m_sHead = m_sRecv.Substring(1, 2);
 
@@ -86,7 +92,6 @@ namespace UnitedUI
             _set_pkkind();
 
             // Drops the marker, the code and one trailing char, so "@RT1234#" gives data "1234".
-            // Input shorter than four chars throws out of RecvSet and is not caught.
             m_sData = m_sRecv.Substring(3, m_sRecv.Length - 2 -2);
 
             _set_pk();

@@ -35,7 +35,13 @@ namespace UnitedUI
                 {
                     int offset = m_sRData.IndexOf('$');
 
-                    // Bytes before the first '$' cannot belong to a packet and are discarded.
+                    // Bytes before the first '$', or all of them when there is none, cannot belong
+                    // to a packet and are discarded.
+                    if (offset == -1)
+                    {
+                        m_sRData = "";
+                        break;
+                    }
                     if (offset > 0)
                     {
                         m_sRData = m_sRData.Substring(offset);

@@ -22,6 +22,10 @@ namespace MellaRio.Tests
             Assert.Equal("0.000", Define.MonData.GetData(10).Percent);
             Receive("$RP0E00FFF448#");
             Assert.Equal("-10.000", Define.MonData.GetData(10).Percent);
+
+            // "0B".."0D" carry no channel data and leave CH_7..CH_9 alone.
+            Receive("$RP0B00000064#", "$RP0C00000064#", "$RP0D00000064#", "$RP0B00000064#");
+            Assert.All(new[] { 7, 8, 9 }, ch => Assert.Equal("0.000", Define.MonData.GetData(ch).Percent));
         }
 
         [Fact]

@@ -12,8 +12,9 @@ namespace MellaRio.Tests
         {
             Login(Define.LoginIds.Engineer);
 
-            // Junk before '$', a packet split over two chunks, a broken start, an unknown code.
-            Receive("junk$RT0", "1005#$RR020155310A#", "$RC5A#$RT1$RT00002#$ZZ12#$RP0200000064#");
+            // A tail with no '$', junk before '$', a packet split over two chunks, a broken start, an
+            // unknown code, a packet with no code.
+            Receive("5#", "junk$RT0", "1005#$RR020155310A#", "$RC5A#$RT1$RT00002#$ZZ12#$#$RP0200000064#");
 
             Assert.False(Define.MonData.GetData(1).Touch);
             Assert.True(Define.MonData.GetData(2).Touch);
