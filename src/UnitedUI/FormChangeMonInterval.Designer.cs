@@ -58,8 +58,8 @@ namespace UnitedUI
             this.nudNewValue.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
             this.nudNewValue.ThousandsSeparator = true;
             this.nudNewValue.Value = new decimal(new int[] { 100, 0, 0, 0 });
-            this.nudNewValue.MouseDown += new System.Windows.Forms.MouseEventHandler(this.nudNewI2cSpeed_MouseDown);
-            this.nudNewValue.Enter += new System.EventHandler(this.nudNewI2cSpeed_Enter);
+            this.nudNewValue.MouseDown += new System.Windows.Forms.MouseEventHandler(this.nudNewValue_MouseDown);
+            this.nudNewValue.Enter += new System.EventHandler(this.nudNewValue_Enter);
             // 
             // label4
             // 
@@ -158,7 +158,7 @@ namespace UnitedUI
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "Monitoring Interval";
             this.Load += new System.EventHandler(this.FormChangeMonInterval_Load);
-            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.FormChangei2cSpeed_FormClosing);
+            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.FormChangeMonInterval_FormClosing);
             this.groupBox1.ResumeLayout(false);
             this.groupBox1.PerformLayout();
             ((System.ComponentModel.ISupportInitialize)(this.nudNewValue)).EndInit();

@@ -84,17 +84,17 @@ namespace UnitedUI
         /// <summary>
         /// Clears the shared reference so Packet stops invoking into this form once it closes.
         /// </summary>
-        private void FormChangei2cSpeed_FormClosing(object sender, FormClosingEventArgs e)
+        private void FormChangeMonInterval_FormClosing(object sender, FormClosingEventArgs e)
         {
             T_FrmChangeMonInterval = null;
         }
 
-        private void nudNewI2cSpeed_Enter(object sender, EventArgs e)
+        private void nudNewValue_Enter(object sender, EventArgs e)
         {
             T_frmMain.NudSelectAll(sender);
         }
 
-        private void nudNewI2cSpeed_MouseDown(object sender, MouseEventArgs e)
+        private void nudNewValue_MouseDown(object sender, MouseEventArgs e)
         {
             T_frmMain.NudSelectAll(sender);
         }
