@@ -170,7 +170,7 @@ namespace UnitedUI
 
             // Always 13 MFM slots, indexes 0..12, and SetMfm relies on that. Channel 0 is the DM
             // channel, so its slots are flagged.
-            for (int i = 0; i < 13; i++)
+            for (int i = 0; i < Define.MAX_MFM_CNT; i++)
             {
                 m_MfmData.Add(new MfmData());
                 if (m_iChannel == 0)
@@ -226,7 +226,7 @@ namespace UnitedUI
             m_iDCnt = 0;
             m_dSumPercent = 0.0;
             m_dAvgPercent = 0.0;
-            for (int i = 0; i < 13; i++)
+            for (int i = 0; i < Define.MAX_MFM_CNT; i++)
             {
                 m_MfmData[i].Clear();
                 if (m_iChannel == 0)

@@ -23,10 +23,10 @@ namespace UnitedUI
         /// <summary>
         /// Index 0 is the DM channel and is forced back to enabled by Clear and SetChEnable.
         /// </summary>
-        private bool[] m_baChEnable = new bool[17];
+        private bool[] m_baChEnable = new bool[Define.MAX_CH_CNT];
 
 
-        ADLib.MonitoringLog[] m_mfmLog = new ADLib.MonitoringLog[17];
+        ADLib.MonitoringLog[] m_mfmLog = new ADLib.MonitoringLog[Define.MAX_CH_CNT];
         #endregion
 
         #region constructor
@@ -40,7 +40,7 @@ namespace UnitedUI
 
             // Header column order (CH_DM, then CH_1..CH_16) must match the per-channel order in
             // ReceiveThread.DoLog.
-            for (int i = 0; i < 17; i++)
+            for (int i = 0; i < Define.MAX_CH_CNT; i++)
             {
                 m_chData.Add(new ChannelData(i));
                 m_baChEnable[i] = true;
@@ -76,7 +76,7 @@ namespace UnitedUI
         #region public Function
         public void Clear()
         {
-            for (int i = 0; i < 17; i++)
+            for (int i = 0; i < Define.MAX_CH_CNT; i++)
             {
                 m_chData[i].Clear();
             }
@@ -85,14 +85,14 @@ namespace UnitedUI
 
         public void ClearTouch()
         {
-            for (int i = 0; i < 17; i++)
+            for (int i = 0; i < Define.MAX_CH_CNT; i++)
             {
                 m_chData[i].ClearTouch();
             }
         }
         public void ClearPercent()
         {
-            for (int i = 0; i < 17; i++)
+            for (int i = 0; i < Define.MAX_CH_CNT; i++)
             {
                 m_chData[i].ClearPercent();
             }
@@ -165,7 +165,7 @@ namespace UnitedUI
 
                 ADLib.Function.IntToBinArr((int)nTouchVal, bTouch);
 
-                for (int ch = 1; ch < 17; ch++)
+                for (int ch = 1; ch < Define.MAX_CH_CNT; ch++)
                 {
                     if (ch < 10)
                     {

@@ -129,7 +129,7 @@ namespace UnitedUI
             string per = "";
             string touch = "";
 
-            for (int ch = 0; ch < 17; ch++)
+            for (int ch = 0; ch < Define.MAX_CH_CNT; ch++)
             {
                 ChannelData data = Define.MonData.GetData(ch);
                 if (Define.T_MDDisplay == Define.MDDisplay.ALL)
