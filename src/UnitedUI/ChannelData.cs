@@ -190,11 +190,11 @@ namespace UnitedUI
                 }
                 else if (m_iChannel < 0)
                 {
-                    m_MfmDataPrint.PrefixFileName = "MFM_CH" + (m_iChannel + 1).ToString("D"); ;
+                    m_MfmDataPrint.PrefixFileName = "MFM_CH" + (m_iChannel + 1).ToString("D");
                 }
                 else
                 {
-                    m_MfmDataPrint.PrefixFileName = "MFM_CH" + (m_iChannel).ToString("D");
+                    m_MfmDataPrint.PrefixFileName = "MFM_CH" + m_iChannel.ToString("D");
                 }
             }
         }
@@ -316,9 +316,9 @@ namespace UnitedUI
         /// </summary>
         private void Average()
         {
-            double per = (double)m_dSumPercent;
-            per /= (double)Define.T_AverageCnt;
-            per /= (double)Define.T_SenseLoop;
+            double per = m_dSumPercent;
+            per /= Define.T_AverageCnt;
+            per /= Define.T_SenseLoop;
             per *= BIT_UNIT_VAL;
             m_dAvgPercent = per;
             m_iDCnt = 0;
@@ -327,9 +327,9 @@ namespace UnitedUI
         private void AverageOver()
         {
 
-            double per = (double)m_dSumPercent;
-            per /= (double)m_iDCnt;
-            per /= (double)Define.T_SenseLoop;
+            double per = m_dSumPercent;
+            per /= m_iDCnt;
+            per /= Define.T_SenseLoop;
             per *= BIT_UNIT_VAL;
             m_dAvgPercent = per;
             m_iDCnt = 0;

@@ -50,13 +50,13 @@ namespace UnitedUI
                 {
                     Define.TouchLog.HeaderText += " CH_DM(%)";
                     Define.PercentLog.HeaderText += " CH_DM(%)";
-                    m_mfmLog[i].PrefixFileName = string.Format("MFM_DATA_CH_DM", i.ToString());
+                    m_mfmLog[i].PrefixFileName = "MFM_DATA_CH_DM";
                 }
                 else
                 {
                     Define.TouchLog.HeaderText += string.Format(" CH_{0}", i);
                     Define.PercentLog.HeaderText += string.Format(" CH_{0}", i);
-                    m_mfmLog[i].PrefixFileName = string.Format("MFM_DATA_CH_{0}", i.ToString());
+                    m_mfmLog[i].PrefixFileName = string.Format("MFM_DATA_CH_{0}", i);
                 }
                 // Header columns must match GetMfmDataString: 13 columns each for admins,
                 // otherwise one.
