@@ -65,48 +65,48 @@ namespace UnitedUI
                         sTgt = sTgt.Substring(sPos);
                     }
 
-                    Packet tmp = new Packet(sTgt);
+                    Packet packet = new Packet(sTgt);
                     // Relay status packets are excluded from debug output, which keeps the log
                     // readable.
-                    if (tmp.Kind != Packet.Kinds.HwReadRelayStatus)
+                    if (packet.Kind != Packet.Kinds.HwReadRelayStatus)
                     {
                         ADLib.SystemLog.DBGOUT("[RECV][" + sTgt + "]");
                     }
 
-                    if (tmp.IsPacket)
+                    if (packet.IsPacket)
                     {
-                        switch (tmp.Kind)
+                        switch (packet.Kind)
                         {
                             case Packet.Kinds.RegRead:
-                                Define.RegControl.SetVals(tmp.RCount, tmp.RegData);
+                                Define.RegControl.SetVals(packet.RCount, packet.RegData);
                                 break;
                             case Packet.Kinds.RegMonTouch:
-                                Define.MonData.SetTouch(tmp.Touch);
+                                Define.MonData.SetTouch(packet.Touch);
                                 if (Define.GV.gMonLogEnabled)
                                 {
                                     DoLog();
                                 }
                                 break;
                             case Packet.Kinds.RegMonPercent:
-                                Define.MonData.SetPercent(tmp);
+                                Define.MonData.SetPercent(packet);
                                 break;
                             case Packet.Kinds.RegMonPercentOneCh:
-                                Define.MonData.SetPercentOneChannel(tmp);
+                                Define.MonData.SetPercentOneChannel(packet);
                                 break;
 
                             case Packet.Kinds.RegReadChipId:
-                                Define.T_ChipID = tmp.ChipID;
+                                Define.T_ChipID = packet.ChipID;
                                 break;
                             case Packet.Kinds.RegWriteChipId:
-                                Define.T_ChipID = tmp.ChipID;
+                                Define.T_ChipID = packet.ChipID;
                                 break;
                         }
                         // Touch and percent packets are consumed here and never queued. Waiters on
                         // T_RPKQue see every other valid packet.
-                        if (tmp.Kind != Packet.Kinds.RegMonTouch
-                         && tmp.Kind != Packet.Kinds.RegMonPercent)
+                        if (packet.Kind != Packet.Kinds.RegMonTouch
+                         && packet.Kind != Packet.Kinds.RegMonPercent)
                         {
-                            Define.T_RPKQue.Enqueue(tmp);
+                            Define.T_RPKQue.Enqueue(packet);
                         }
                     }
                     else
