@@ -136,7 +136,7 @@ namespace Class.Data
         /// </summary>
         public void SetFWInfo(string data)
         {
-            m_sFWVer = data.Substring(0, C_SZ_FW_VER);
+            m_sFWVer = data.Substring(C_OFFSET_FW_VER, C_SZ_FW_VER);
             m_sMakeDate = data.Substring(C_OFFSET_FW_MKDATE, C_SZ_FW_MKDATE);
             m_sFWTargetIC = data.Substring(C_OFFSET_FW_TARGETIC);
         }
@@ -146,8 +146,8 @@ namespace Class.Data
         /// </summary>
         public void SetFWLibInfo(string data)
         {
-            m_sFWLibVer = data.Substring(0, C_SZ_FWLIB_VER);
-            m_sFWLibMakeDate = data.Substring(C_SZ_FWLIB_VER, C_SZ_FWLIB_MKDATE);
+            m_sFWLibVer = data.Substring(C_OFFSET_FWLIB_VER, C_SZ_FWLIB_VER);
+            m_sFWLibMakeDate = data.Substring(C_OFFSET_FWLIB_MKDATE, C_SZ_FWLIB_MKDATE);
         }
 
         /// <summary>

@@ -121,7 +121,7 @@ namespace Class.Data
         /// </summary>
         public string GetHWStr()
         {
-            int val = 0x00;
+            int val = ALL_RELAY_OFF;
 
             val |= m_b12V ? C_12V_VAL : 0;
             val |= m_b5V ? C_5V_VAL : 0;
