@@ -173,11 +173,6 @@ namespace UnitedUI
         #endregion
 
         #region Registers
-        private static bool BitEditable(SingleRegister reg, int index)
-        {
-            return reg.BitEnabled[index];
-        }
-
         /// <summary>
         /// Shows a register's value, and for bits 7..0 the bit's name, a green cell where the bit is
         /// set, and grey where it cannot be changed.
@@ -191,8 +186,8 @@ namespace UnitedUI
                 DataGridViewCell cell = row.Cells[2 + i];
                 bool set = ((reg.Value << i) & 0x80) != 0;
                 cell.Value = reg.BitNames[i];
-                cell.Style.ForeColor = BitEditable(reg, i) ? Color.Black : Color.Gray;
-                cell.Style.BackColor = set ? Color.LightGreen : BitEditable(reg, i) ? Color.White : Color.LightGray;
+                cell.Style.ForeColor = reg.BitEnabled[i] ? Color.Black : Color.Gray;
+                cell.Style.BackColor = set ? Color.LightGreen : reg.BitEnabled[i] ? Color.White : Color.LightGray;
             }
             dgvRegister.InvalidateRow(row.Index);
         }
@@ -224,7 +219,7 @@ namespace UnitedUI
             }
             SingleRegister reg = RegControl.GetRegister((string)dgvRegister.Rows[e.RowIndex].Cells[0].Value);
             int index = e.ColumnIndex - 2;
-            if (BitEditable(reg, index))
+            if (reg.BitEnabled[index])
             {
                 Send(Packet.Kinds.RegWrite, reg.Address + (reg.Value ^ (0x80 >> index)).ToString("X2"));
             }
